@@ -95,7 +95,7 @@ namespace UnityEngine
 		static void Call(string message)
 		{
 			foreach (MonoBehaviour b in Behaviours())
-				if (b.enabled && b.started && b)
+				if (b.enabled && b.started)
 					Send(b, message);
 		}
 

@@ -35,6 +35,7 @@ namespace UnityEngine
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			copy.transform.localScale = source.transform.localScale;
+			// The copy has a Transform of its own, the first component.
 			foreach (Component c in source.components.Skip(1))
 				copy.Add(c.Copy());
 			return copy;
