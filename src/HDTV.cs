@@ -139,7 +139,7 @@ public class HDTV : MonoBehaviour
 		}
 		
 		
-		else if(!playing)
+		else if(!playing || this.gameObject.audio.clip != nightmareSounds)
 		{
 			this.gameObject.audio.enabled = true;
 			Door.unlocked = true;		

@@ -26,7 +26,7 @@ public class Sacrifice: MonoBehaviour
 	{
 		// Near the leyak every offering is checked twice, so tagged objects give double karma; 49
 		// must be exceeded, so karma starting at 1 needs at least 49 more.
-		if(Vector3.Distance(leyak.transform.position, this.gameObject.transform.position) <= 10)
+		if(leyak && Vector3.Distance(leyak.transform.position, this.gameObject.transform.position) <= 10)
 		{
 			current = Other.gameObject;
 			// The second call reads current after it was destroyed in the first; Unity destroys at

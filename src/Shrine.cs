@@ -448,15 +448,14 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Sludged)") && port2.transform.Find("VHS (Sludged)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			// Only the last clone of the two gets the 0.5 scale; the first keeps the prefab scale.
 			// go stays null only if the loop does not run, and with a count of 2 it always runs.
 			GameObject go = null;
 			for (int i=0; i<2; i++) {
 				go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
 				go.name = soulCube.name;
+				go.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			}
 
-			go.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			audio.PlayOneShot(blip);
 		}
 
@@ -467,9 +466,9 @@ public class Shrine : MonoBehaviour
 			for (int i=0; i<2; i++) {
 				go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
 				go.name = soulCube.name;
+				go.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			}
 
-			go.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			audio.PlayOneShot(blip);
 		}
 
@@ -480,9 +479,9 @@ public class Shrine : MonoBehaviour
 			for (int i=0; i<2; i++) {
 				go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
 				go.name = soulCube.name;
+				go.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			}
 
-			go.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			audio.PlayOneShot(blip);
 		}
 
@@ -493,9 +492,9 @@ public class Shrine : MonoBehaviour
 			for (int i=0; i<2; i++) {
 				go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
 				go.name = soulCube.name;
+				go.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			}
 
-			go.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			audio.PlayOneShot(blip);
 		}
 
@@ -511,7 +510,7 @@ public class Shrine : MonoBehaviour
 		}
 
 		//3x Cubes
-		if (port1.transform.Find("Soul Cube") && !port2.transform.Find("Soul Cube")) {
+		if (port1.transform.Find("Soul Cube") && !port2.transform.Find("Soul Cube") && port2.transform.childCount > 0) {
 			for (int i=0; i<3; i++) {
 				// Quaternion.identity is used here instead of the shrine's rotation.
 				GameObject go = (GameObject)Instantiate(port2.transform.GetChild(0).gameObject, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y, ritualpoint.transform.position.z), Quaternion.identity);
@@ -525,7 +524,7 @@ public class Shrine : MonoBehaviour
 			audio.PlayOneShot(blip);
 		}
 		//3x Cubes (Swapped)
-		if (port2.transform.Find("Soul Cube") && !port1.transform.Find("Soul Cube")) {
+		if (port2.transform.Find("Soul Cube") && !port1.transform.Find("Soul Cube") && port1.transform.childCount > 0) {
 			for (int i=0; i<3; i++) {
 				GameObject go = (GameObject)Instantiate(port1.transform.GetChild(0).gameObject, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y, ritualpoint.transform.position.z), Quaternion.identity);
 				go.rigidbody.isKinematic = false;
@@ -538,7 +537,7 @@ public class Shrine : MonoBehaviour
 			audio.PlayOneShot(blip);
 		}
 		//4x Cubes
-		if (port1.transform.Find("Soulcon") && !port2.transform.Find("Soulcon")) {
+		if (port1.transform.Find("Soulcon") && !port2.transform.Find("Soulcon") && port2.transform.childCount > 0) {
 			for (int i=0; i<4; i++) {
 				GameObject go = (GameObject)Instantiate(port2.transform.GetChild(0).gameObject, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y, ritualpoint.transform.position.z), Quaternion.identity);
 				go.rigidbody.isKinematic = false;
@@ -552,7 +551,7 @@ public class Shrine : MonoBehaviour
 		}
 
 		//4x Cubes (Swapped)
-		if (port2.transform.Find("Soulcon") && !port1.transform.Find("Soulcon")) {
+		if (port2.transform.Find("Soulcon") && !port1.transform.Find("Soulcon") && port1.transform.childCount > 0) {
 			for (int i=0; i<4; i++) {
 				GameObject go = (GameObject)Instantiate(port1.transform.GetChild(0).gameObject, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y, ritualpoint.transform.position.z), Quaternion.identity);
 				go.rigidbody.isKinematic = false;
@@ -578,9 +577,9 @@ public class Shrine : MonoBehaviour
 		}
 
 		//5x Red Cubes
-		if (port1.transform.Find("VHS (Godhed)") && !port2.transform.Find("VHS (Godhed)")) {
+		if (port1.transform.Find("VHS (Godhed)") && !port2.transform.Find("VHS (Godhed)") && port2.transform.childCount > 0) {
 			for (int i=0; i<5; i++) {
-				GameObject go = (GameObject)Instantiate(port2.transform.GetChild(0).gameObject, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y + i / 2, ritualpoint.transform.position.z), Quaternion.identity);
+				GameObject go = (GameObject)Instantiate(port2.transform.GetChild(0).gameObject, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y + i / 2f, ritualpoint.transform.position.z), Quaternion.identity);
 				go.rigidbody.isKinematic = false;
 				go.name = port2.transform.GetChild(0).name;
 				go.transform.localScale = new Vector3(0.35f, 0.15f, 0.5f);
@@ -592,9 +591,9 @@ public class Shrine : MonoBehaviour
 		}
 
 		//5x Red Cubes (Swapped)
-		if (port2.transform.Find("VHS (Godhed)") && !port1.transform.Find("VHS (Godhed)")) {
+		if (port2.transform.Find("VHS (Godhed)") && !port1.transform.Find("VHS (Godhed)") && port1.transform.childCount > 0) {
 			for (int i=0; i<5; i++) {
-				GameObject go = (GameObject)Instantiate(port1.transform.GetChild(0).gameObject, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y + i / 2, ritualpoint.transform.position.z), Quaternion.identity);
+				GameObject go = (GameObject)Instantiate(port1.transform.GetChild(0).gameObject, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y + i / 2f, ritualpoint.transform.position.z), Quaternion.identity);
 				go.rigidbody.isKinematic = false;
 				go.name = port1.transform.GetChild(0).name;
 				go.transform.localScale = new Vector3(0.35f, 0.15f, 0.5f);

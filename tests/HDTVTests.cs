@@ -20,9 +20,10 @@ public class HDTVTests : LevelTest
 	}
 
 	[Fact]
-	public void InRedFogTheNightmarePlaysInALoopAndTheDoorUnlocks()
+	public void InRedFogTheNightmareTakesOverAPlayingTapeInALoopAndTheDoorUnlocks()
 	{
 		GameObject tv = Find("HDTV");
+		Play("drop \"VHS (MAG)\" VCR");
 		RenderSettings.fogColor = Color.red;
 		Play("wait 0");
 		Assert.Equal("nightmareMaterial", tv.renderer.material.name);
