@@ -448,7 +448,6 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Sludged)") && port2.transform.Find("VHS (Sludged)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			// go stays null only if the loop does not run, and with a count of 2 it always runs.
 			GameObject go = null;
 			for (int i=0; i<2; i++) {
 				go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
