@@ -35,7 +35,7 @@ public static class Level
 		leyak.AddComponent<AstarAI>().enabled = false;
 		leyak.AddComponent<AstarAI2>();
 		leyak.AddComponent<Collider>();
-		Thing("Clock", 0, 0, 0).AddComponent<d>().leyak = leyak;
+		Thing("Clock", 0, 0, 0).AddComponent<DayNightClock>().leyak = leyak;
 
 		GameObject explosion = Engine.Prefab(Thing("Explosion", 0, 0, 0));
 		GameObject bloodExplosion = Engine.Prefab(Thing("Blood Explosion", 0, 0, 0));

@@ -3,7 +3,7 @@ using UnityEngine;
 using System.Collections;
 
 [Serializable]
-public class d : MonoBehaviour
+public class DayNightClock : MonoBehaviour
 {
 	int seconds = 1;
 	int minutes = 1;

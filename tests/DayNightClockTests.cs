@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class dTests : LevelTest
+public class DayNightClockTests : LevelTest
 {
 	[Fact]
 	public void EveryFourMinutesTheFogAndTheChaseSwitch()
