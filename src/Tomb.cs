@@ -24,7 +24,7 @@ public class Tomb : MonoBehaviour
 			audio.clip = scream;
 			audio.Play();
 			// The scream plays for six seconds before the knocking loop resumes.
-			yield return new WaitForSeconds((float)6);
+			yield return new WaitForSeconds(6);
 			audio.clip = knocking;
 			audio.Play();
 		}

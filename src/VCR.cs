@@ -19,7 +19,7 @@ public class VCR : MonoBehaviour
 				Video.transform.parent = gameObject.transform;
 				Video.transform.renderer.enabled = false;
 				// The tape sits 0.05 units below the player, hidden and parented to it.
-				Video.transform.position = new Vector3(transform.position.x, transform.position.y - (float)0.05, transform.position.z);
+				Video.transform.position = new Vector3(transform.position.x, transform.position.y - 0.05f, transform.position.z);
 				videoPresent = true;
 				curVideo = Video.transform;
 			}
@@ -43,8 +43,8 @@ public class VCR : MonoBehaviour
 		if (videoPresent){
 			curVideo.transform.parent = null;
 			// Ejection resets the tape's scale and places it 0.5 units behind the player on z.
-			curVideo.transform.localScale = new Vector3((float)0.35, (float)0.15, (float)0.5);
-			curVideo.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - (float)0.5);
+			curVideo.transform.localScale = new Vector3(0.35f, 0.15f, 0.5f);
+			curVideo.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - 0.5f);
 			curVideo.transform.renderer.enabled = true;
 			curVideo = null;
 			videoPresent = false;

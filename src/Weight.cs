@@ -11,7 +11,7 @@ public class Weight : MonoBehaviour
 		// While the slot holds an item, any newcomer is pushed 0.75 units back on z.
 		if (itemPresent){
 			Vector3 position = Other.transform.position;
-			position.z = Other.transform.position.z - (float)0.75;
+			position.z = Other.transform.position.z - 0.75f;
 			Other.transform.position = position;
 		}
 	}
@@ -21,7 +21,7 @@ public class Weight : MonoBehaviour
 		if (!itemPresent){
 			Other.transform.parent = gameObject.transform;
 			Other.rigidbody.isKinematic = true;
-			Other.transform.rotation = Quaternion.Euler((float)0, (float)0, (float)0);
+			Other.transform.rotation = Quaternion.identity;
 			itemPresent = true;
 			newVideo = Other.transform;
 			newVideo.transform.position = gameObject.transform.position;

@@ -46,16 +46,6 @@ namespace UnityEngine
 		}
 
 		public static Quaternion identity => new Quaternion(0, 0, 0, 1);
-
-		/// <summary>Turns z degrees about z, then x about x, then y about y.</summary>
-		public static Quaternion Euler(float x, float y, float z)
-		{
-			double h = Math.PI / 360;
-			double cx = Math.Cos(x * h), sx = Math.Sin(x * h), cy = Math.Cos(y * h), sy = Math.Sin(y * h);
-			double cz = Math.Cos(z * h), sz = Math.Sin(z * h);
-			return new Quaternion((float)(cy * sx * cz + sy * cx * sz), (float)(sy * cx * cz - cy * sx * sz),
-				(float)(cy * cx * sz - sy * sx * cz), (float)(cy * cx * cz + sy * sx * sz));
-		}
 	}
 
 	public struct Color
