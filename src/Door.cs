@@ -17,9 +17,7 @@ public class Door : MonoBehaviour
 	/// </summary>
 	IEnumerator OnMouseDown()
 	{
-		bool b = true;
-
-		if(unlocked == b)
+		if(unlocked)
 		{
 			Camera.main.SendMessage("fadeOut");
 			yield return new WaitForSeconds(1);

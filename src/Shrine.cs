@@ -160,7 +160,7 @@ public class Shrine : MonoBehaviour
 			Destroy(port2.transform.GetChild(0).gameObject);
 			// The soulcon results take the prefab's own rotation and scale rather than the
 			// shrine's rotation and the fixed tape scale.
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -170,7 +170,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Sludged)") && port2.transform.Find("VHS (Stalker)") || port1.transform.Find("VHS (Stalker)") && port2.transform.Find("VHS (Sludged)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -181,7 +181,7 @@ public class Shrine : MonoBehaviour
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
 			// The result here is eyeland, but it takes soulcon's rotation.
-			GameObject go = (GameObject)Instantiate(eyeland, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(eyeland, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = eyeland.name;
 			go.transform.localScale = eyeland.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -194,7 +194,7 @@ public class Shrine : MonoBehaviour
 			// These eyeland pairs yield two soulcons, both spawned at the same point. Physics
 			// separates them once they are non-kinematic.
 			for (int i=0; i<2; i++) {
-				GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+				GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 				go.name = soulcon.name;
 				go.transform.localScale = soulcon.transform.localScale;
 				go.rigidbody.isKinematic = false;
@@ -206,7 +206,7 @@ public class Shrine : MonoBehaviour
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
 			for (int i=0; i<2; i++) {
-				GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+				GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 				go.name = soulcon.name;
 				go.transform.localScale = soulcon.transform.localScale;
 				go.rigidbody.isKinematic = false;
@@ -218,7 +218,7 @@ public class Shrine : MonoBehaviour
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
 			for (int i=0; i<2; i++) {
-				GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+				GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 				go.name = soulcon.name;
 				go.transform.localScale = soulcon.transform.localScale;
 				go.rigidbody.isKinematic = false;
@@ -230,7 +230,7 @@ public class Shrine : MonoBehaviour
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
 			for (int i=0; i<2; i++) {
-				GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+				GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 				go.name = soulcon.name;
 				go.transform.localScale = soulcon.transform.localScale;
 				go.rigidbody.isKinematic = false;
@@ -241,7 +241,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Eyeland)") && port2.transform.Find("VHS (Gooworld)") || port1.transform.Find("VHS (Gooworld)") && port2.transform.Find("VHS (Eyeland)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -251,7 +251,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (ZIN)") && port2.transform.Find("VHS (Sludged)") || port1.transform.Find("VHS (Sludged)") && port2.transform.Find("VHS (ZIN)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -261,7 +261,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Esoterica)") && port2.transform.Find("VHS (Sludged)") || port1.transform.Find("VHS (Sludged)") && port2.transform.Find("VHS (Esoterica)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -271,7 +271,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Esoterica)") && port2.transform.Find("VHS (Stalker)") || port1.transform.Find("VHS (Stalker)") && port2.transform.Find("VHS (Esoterica)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -281,7 +281,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Esoterica)") && port2.transform.Find("VHS (Prophet)") || port1.transform.Find("VHS (Prophet)") && port2.transform.Find("VHS (Esoterica)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -291,7 +291,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Esoterica)") && port2.transform.Find("VHS (MAG)") || port1.transform.Find("VHS (MAG)") && port2.transform.Find("VHS (Esoterica)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -301,7 +301,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (ZIN)") && port2.transform.Find("VHS (Prophet)") || port1.transform.Find("VHS (Prophet)") && port2.transform.Find("VHS (ZIN)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -311,7 +311,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Gooworld)") && port2.transform.Find("VHS (Prophet)") || port1.transform.Find("VHS (Prophet)") && port2.transform.Find("VHS (Gooworld)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -321,7 +321,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Gooworld)") && port2.transform.Find("VHS (MAG)") || port1.transform.Find("VHS (MAG)") && port2.transform.Find("VHS (Gooworld)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -331,7 +331,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (ZIN)") && port2.transform.Find("VHS (Stalker)") || port1.transform.Find("VHS (Stalker)") && port2.transform.Find("VHS (ZIN)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -341,7 +341,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (ZIN)") && port2.transform.Find("VHS (MAG)") || port1.transform.Find("VHS (MAG)") && port2.transform.Find("VHS (ZIN)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -351,7 +351,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Gooworld)") && port2.transform.Find("VHS (Sludged)") || port1.transform.Find("VHS (Sludged)") && port2.transform.Find("VHS (Gooworld)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -361,7 +361,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Gooworld)") && port2.transform.Find("VHS (Stalker)") || port1.transform.Find("VHS (Stalker)") && port2.transform.Find("VHS (Gooworld)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -371,7 +371,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Strange Man)") && port2.transform.Find("VHS (Stalker)") || port1.transform.Find("VHS (Stalker)") && port2.transform.Find("VHS (Strange Man)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -381,7 +381,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Strange Man)") && port2.transform.Find("VHS (Prophet)") || port1.transform.Find("VHS (Prophet)") && port2.transform.Find("VHS (Strange Man)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -391,7 +391,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Strange Man)") && port2.transform.Find("VHS (MAG)") || port1.transform.Find("VHS (MAG)") && port2.transform.Find("VHS (Strange Man)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -401,7 +401,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Strange Man)") && port2.transform.Find("VHS (Sludged)") || port1.transform.Find("VHS (Sludged)") && port2.transform.Find("VHS (Strange Man)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.gameObject.transform.rotation);
+			GameObject go = (GameObject)Instantiate(soulcon, ritualpoint.transform.position, soulcon.transform.rotation);
 			go.name = soulcon.name;
 			go.transform.localScale = soulcon.transform.localScale;
 			go.rigidbody.isKinematic = false;
@@ -512,7 +512,7 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("Soul Cube") && !port2.transform.Find("Soul Cube") && port2.transform.childCount > 0) {
 			for (int i=0; i<3; i++) {
 				// Quaternion.identity is used here instead of the shrine's rotation.
-				GameObject go = (GameObject)Instantiate(port2.transform.GetChild(0).gameObject, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y, ritualpoint.transform.position.z), Quaternion.identity);
+				GameObject go = (GameObject)Instantiate(port2.transform.GetChild(0).gameObject, ritualpoint.transform.position, Quaternion.identity);
 				go.rigidbody.isKinematic = false;
 				go.name = port2.transform.GetChild(0).name;
 				go.transform.localScale = new Vector3(0.35f, 0.15f, 0.5f);
@@ -525,7 +525,7 @@ public class Shrine : MonoBehaviour
 		//3x Cubes (Swapped)
 		if (port2.transform.Find("Soul Cube") && !port1.transform.Find("Soul Cube") && port1.transform.childCount > 0) {
 			for (int i=0; i<3; i++) {
-				GameObject go = (GameObject)Instantiate(port1.transform.GetChild(0).gameObject, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y, ritualpoint.transform.position.z), Quaternion.identity);
+				GameObject go = (GameObject)Instantiate(port1.transform.GetChild(0).gameObject, ritualpoint.transform.position, Quaternion.identity);
 				go.rigidbody.isKinematic = false;
 				go.name = port1.transform.GetChild(0).name;
 				go.transform.localScale = new Vector3(0.35f, 0.15f, 0.5f);
@@ -538,7 +538,7 @@ public class Shrine : MonoBehaviour
 		//4x Cubes
 		if (port1.transform.Find("Soulcon") && !port2.transform.Find("Soulcon") && port2.transform.childCount > 0) {
 			for (int i=0; i<4; i++) {
-				GameObject go = (GameObject)Instantiate(port2.transform.GetChild(0).gameObject, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y, ritualpoint.transform.position.z), Quaternion.identity);
+				GameObject go = (GameObject)Instantiate(port2.transform.GetChild(0).gameObject, ritualpoint.transform.position, Quaternion.identity);
 				go.rigidbody.isKinematic = false;
 				go.name = port2.transform.GetChild(0).name;
 				go.transform.localScale = new Vector3(0.35f, 0.15f, 0.5f);
@@ -552,7 +552,7 @@ public class Shrine : MonoBehaviour
 		//4x Cubes (Swapped)
 		if (port2.transform.Find("Soulcon") && !port1.transform.Find("Soulcon") && port1.transform.childCount > 0) {
 			for (int i=0; i<4; i++) {
-				GameObject go = (GameObject)Instantiate(port1.transform.GetChild(0).gameObject, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y, ritualpoint.transform.position.z), Quaternion.identity);
+				GameObject go = (GameObject)Instantiate(port1.transform.GetChild(0).gameObject, ritualpoint.transform.position, Quaternion.identity);
 				go.rigidbody.isKinematic = false;
 				go.name = port1.transform.GetChild(0).name;
 				go.transform.localScale = new Vector3(0.35f, 0.15f, 0.5f);
@@ -566,7 +566,7 @@ public class Shrine : MonoBehaviour
 		// A pair of Soulcons skips both one-sided blocks above and fuses into a single godhed at
 		// the prefab's scale.
 		if (port1.transform.Find("Soulcon") && port2.transform.Find("Soulcon")) {
-			GameObject go = (GameObject)Instantiate(godhed, new Vector3(ritualpoint.transform.position.x, ritualpoint.transform.position.y, ritualpoint.transform.position.z), Quaternion.identity);
+			GameObject go = (GameObject)Instantiate(godhed, ritualpoint.transform.position, Quaternion.identity);
 			go.rigidbody.isKinematic = false;
 			go.name = godhed.name;
 			go.transform.localScale = godhed.transform.localScale;

@@ -41,11 +41,11 @@ public class VCR : MonoBehaviour
 	
 	public virtual  void  OnMouseDown (){
 		if (videoPresent){
-			curVideo.transform.parent = null;
+			curVideo.parent = null;
 			// Ejection resets the tape's scale and places it 0.5 units behind the player on z.
-			curVideo.transform.localScale = new Vector3(0.35f, 0.15f, 0.5f);
+			curVideo.localScale = new Vector3(0.35f, 0.15f, 0.5f);
 			curVideo.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - 0.5f);
-			curVideo.transform.renderer.enabled = true;
+			curVideo.renderer.enabled = true;
 			curVideo = null;
 			videoPresent = false;
 		}

@@ -24,7 +24,7 @@ public class Weight : MonoBehaviour
 			Other.transform.rotation = Quaternion.identity;
 			itemPresent = true;
 			newVideo = Other.transform;
-			newVideo.transform.position = gameObject.transform.position;
+			newVideo.position = gameObject.transform.position;
 		}
 	}
 	
