@@ -18,7 +18,7 @@ public class VCR : MonoBehaviour
 			if (!videoPresent){
 				Video.transform.parent = gameObject.transform;
 				Video.transform.renderer.enabled = false;
-				// The tape sits 0.05 units below the player, hidden and parented to it.
+				// The tape sits 0.05 units below the VCR, hidden and parented to it.
 				Video.transform.position = new Vector3(transform.position.x, transform.position.y - 0.05f, transform.position.z);
 				videoPresent = true;
 				curVideo = Video.transform;
@@ -42,7 +42,7 @@ public class VCR : MonoBehaviour
 	public virtual  void  OnMouseDown (){
 		if (videoPresent){
 			curVideo.parent = null;
-			// Ejection resets the tape's scale and places it 0.5 units behind the player on z.
+			// Ejection resets the tape's scale and places it 0.5 units behind the VCR on z.
 			curVideo.localScale = new Vector3(0.35f, 0.15f, 0.5f);
 			curVideo.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - 0.5f);
 			curVideo.renderer.enabled = true;
