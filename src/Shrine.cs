@@ -448,52 +448,44 @@ public class Shrine : MonoBehaviour
 		if (port1.transform.Find("VHS (Sludged)") && port2.transform.Find("VHS (Sludged)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = null;
 			for (int i=0; i<2; i++) {
-				go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
+				GameObject go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
 				go.name = soulCube.name;
 				go.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			}
-
 			audio.PlayOneShot(blip);
 		}
 
 		if (port1.transform.Find("VHS (MAG)") && port2.transform.Find("VHS (MAG)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = null;
 			for (int i=0; i<2; i++) {
-				go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
+				GameObject go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
 				go.name = soulCube.name;
 				go.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			}
-
 			audio.PlayOneShot(blip);
 		}
 
 		if (port1.transform.Find("VHS (Prophet)") && port2.transform.Find("VHS (Prophet)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = null;
 			for (int i=0; i<2; i++) {
-				go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
+				GameObject go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
 				go.name = soulCube.name;
 				go.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			}
-
 			audio.PlayOneShot(blip);
 		}
 
 		if (port1.transform.Find("VHS (Stalker)") && port2.transform.Find("VHS (Stalker)")) {
 			Destroy(port1.transform.GetChild(0).gameObject);
 			Destroy(port2.transform.GetChild(0).gameObject);
-			GameObject go = null;
 			for (int i=0; i<2; i++) {
-				go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
+				GameObject go = (GameObject)Instantiate(soulCube, ritualpoint.transform.position, transform.rotation);
 				go.name = soulCube.name;
 				go.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			}
-
 			audio.PlayOneShot(blip);
 		}
 
